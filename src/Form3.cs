@@ -31,6 +31,8 @@ namespace IEC850_211_Utility
         }
         private void Form3_Load(object sender, EventArgs e)
         {
+            // Adding the first tab can raise SelectedIndexChanged, which is not a click on "New".
+            tabControl1.SelectedIndexChanged -= tabControl1_SelectedIndexChanged;
             if (PublishSetting.Count() == 0)
             {
                 tabControl1.TabPages.Add(new TabPage("New"));
@@ -63,6 +65,7 @@ namespace IEC850_211_Utility
                     }
                 }
             }
+            tabControl1.SelectedIndexChanged += tabControl1_SelectedIndexChanged;
         }
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
