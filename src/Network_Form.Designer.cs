@@ -303,6 +303,7 @@ namespace IEC850_211_Utility
             this.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "Network_Form";
             this.Text = "Network_Form";
+            this.Load += new System.EventHandler(this.Network_Form_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.GB_LAN1.ResumeLayout(false);
