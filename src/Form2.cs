@@ -254,7 +254,9 @@ namespace IEC850_211_Utility
                 DataGridViewRow copyRow = (DataGridViewRow)dgvr.Clone();
                 for (int i = 0; i < dgvr.Cells.Count; i++)
                 {
-                    copyRow.Cells[i].Value = dgvr.Cells[i].Value;
+                    // Values are kept as text: a number in a cell makes Mono's grid reject text
+                    // that isn't one before dataGridView1_CellValidating can tell the user.
+                    copyRow.Cells[i].Value = dgvr.Cells[i].Value?.ToString();
                     copyRow.Cells[i].Style = dgvr.Cells[i].Style;
                     copyRow.Cells[i].Tag = dgvr.Cells[i].Tag;
                 }
