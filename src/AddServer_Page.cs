@@ -9,7 +9,6 @@ namespace IEC850_211_Utility
     public class AddServer_Page : UserControl
     {
         #region Components
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox TB_IPAddress;
@@ -47,15 +46,6 @@ namespace IEC850_211_Utility
             // The grid has no blank entry row, since Form2 reads every row as a data point.
             dataGridView2.Rows.Add();
         }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();

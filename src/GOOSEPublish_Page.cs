@@ -10,7 +10,6 @@ namespace IEC850_211_Utility
     public class GOOSEPublish_Page : UserControl
     {
         #region Components
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox TB_GoCB;
         private System.Windows.Forms.Label label2;
@@ -69,15 +68,6 @@ namespace IEC850_211_Utility
         {
             return Controls[name].Text;
         }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
