@@ -28,7 +28,9 @@ namespace GatewayDevice
         {
             Device device = new Device();
             Console.WriteLine("Gateway device stand-in on 127.0.0.1:" + Port);
-            device.Listen(new TcpListener(IPAddress.Loopback, Port));
+            TcpListener listener = new TcpListener(IPAddress.Loopback, Port);
+            listener.Start();
+            device.Listen(listener);
         }
 
         public Device()
@@ -37,11 +39,11 @@ namespace GatewayDevice
         }
 
         /// <summary>
-        /// Serves every connection of the listener, each on its own thread, until the process ends.
+        /// Serves every connection of the started listener, each on its own thread, until the
+        /// process ends.
         /// </summary>
         public void Listen(TcpListener listener)
         {
-            listener.Start();
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
