@@ -135,7 +135,7 @@ namespace IEC850_211_Utility
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (255 < int.Parse(words[i]))
+                    if (!byte.TryParse(words[i], System.Globalization.NumberStyles.None, null, out _))
                     {
                         MessageBox.Show("LAN1: Wrong IP");
                         return;
@@ -156,7 +156,7 @@ namespace IEC850_211_Utility
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (255 < int.Parse(words[i]))
+                    if (!byte.TryParse(words[i], System.Globalization.NumberStyles.None, null, out _))
                     {
                         MessageBox.Show("LAN1: Wrong Mask");
                         return;
@@ -177,7 +177,7 @@ namespace IEC850_211_Utility
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (255 < int.Parse(words[i]))
+                    if (!byte.TryParse(words[i], System.Globalization.NumberStyles.None, null, out _))
                     {
                         MessageBox.Show("LAN1: Wrong Gateway");
                         return;
@@ -224,7 +224,7 @@ namespace IEC850_211_Utility
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (255 < int.Parse(words[i]))
+                    if (!byte.TryParse(words[i], System.Globalization.NumberStyles.None, null, out _))
                     {
                         MessageBox.Show("LAN2: Wrong IP");
                         return;
@@ -245,7 +245,7 @@ namespace IEC850_211_Utility
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (255 < int.Parse(words[i]))
+                    if (!byte.TryParse(words[i], System.Globalization.NumberStyles.None, null, out _))
                     {
                         MessageBox.Show("LAN2: Wrong Mask");
                         return;

@@ -86,9 +86,13 @@ namespace IEC850_211_Utility.Tests
                     UI.Click(form, "BTN_SetAll");
                     UI.Find<TextBox>(form, "TB_IP1").Text = "192.168.1";
                     UI.Click(form, "BTN_SetAll");
+                    UI.Find<TextBox>(form, "TB_IP1").Text = "192.168.-1.20";
+                    UI.Click(form, "BTN_SetAll");
+                    UI.Find<TextBox>(form, "TB_IP1").Text = "192.168.1.";
+                    UI.Click(form, "BTN_SetAll");
                     UI.Click(form, "BTN_Disconnect");
                 });
-                Assert.Equal(new[] { "Wrong : LAN1&LAN2 is in the same network domain", "LAN1: Wrong MAC", "LAN1: Wrong IP" }, messages);
+                Assert.Equal(new[] { "Wrong : LAN1&LAN2 is in the same network domain", "LAN1: Wrong MAC", "LAN1: Wrong IP", "LAN1: Wrong IP", "LAN1: Wrong IP" }, messages);
             }
             using (var form = Connected())
             {
