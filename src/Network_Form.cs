@@ -99,6 +99,7 @@ namespace IEC850_211_Utility
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                client.Close();
 
             }
         }
@@ -119,6 +120,8 @@ namespace IEC850_211_Utility
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                client.Close();
+                ControllUI(false);
             }
         }
 
@@ -443,6 +446,8 @@ namespace IEC850_211_Utility
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                client.Close();
+                ControllUI(false);
             }
         }
     }
