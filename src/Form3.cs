@@ -78,7 +78,7 @@ namespace IEC850_211_Utility
                 if (tabControl1.TabPages.Count > 10)
                 {
                     MessageBox.Show("Max. number of GOOSE Publisher are 10!!");
-                    tabControl1.SelectedIndex = 10;
+                    tabControl1.SelectedIndex = 9;
                 }
                 else
                 {
