@@ -88,7 +88,7 @@ namespace IEC850_211_Utility
                         CellInfo cm = page.GetCellInfo("dataGridView2", dgvr.Index, "Format");
                         // A saved mapping is matched on IP address and Object only; the port plays
                         // no part.
-                        GridRowData gata = ServerSetting.FirstOrDefault(x => x.IP == page.GetTextBoxText("TB_IPAddress") && x.Object == co.Value.ToString());
+                        GridRowData saved = ServerSetting.FirstOrDefault(x => x.IP == page.GetTextBoxText("TB_IPAddress") && x.Object == co.Value.ToString());
                         dataGridView1.Rows[row].Cells[0].Value = IPPort;
                         dataGridView1.Rows[row].Cells["Object"].Value = co.Value;
                         if (cu.Value == "bit")
@@ -103,9 +103,9 @@ namespace IEC850_211_Utility
                                 // saved 10 on a 32-bit holding register puts this row at 10 and
                                 // the next one at 12. A value that isn't numeric makes
                                 // Convert.ToInt32 throw.
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    DOSA = Convert.ToInt32(gata.StartAddress);
+                                    DOSA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = DOSA;
                                 // Sort is a hidden column holding 1 to 4, one number per register
@@ -119,9 +119,9 @@ namespace IEC850_211_Utility
                             else
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MDI;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    DISA = Convert.ToInt32(gata.StartAddress);
+                                    DISA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = DISA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 2;
@@ -136,9 +136,9 @@ namespace IEC850_211_Utility
                             if (cu.RowTag.ToString() == "True")
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAO;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AOSA = Convert.ToInt32(gata.StartAddress);
+                                    AOSA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AOSA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 3;
@@ -150,9 +150,9 @@ namespace IEC850_211_Utility
                             else
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAI;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AISA = Convert.ToInt32(gata.StartAddress);
+                                    AISA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AISA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 4;
@@ -168,9 +168,9 @@ namespace IEC850_211_Utility
                             if (cu.RowTag.ToString() == "True")
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAO;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AOSA = Convert.ToInt32(gata.StartAddress);
+                                    AOSA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AOSA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 3;
@@ -184,9 +184,9 @@ namespace IEC850_211_Utility
                             else
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAI;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AISA = Convert.ToInt32(gata.StartAddress);
+                                    AISA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AISA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 4;
@@ -204,9 +204,9 @@ namespace IEC850_211_Utility
                             if (cu.RowTag.ToString() == "True")
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAO;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AOSA = Convert.ToInt32(gata.StartAddress);
+                                    AOSA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AOSA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 3;
@@ -217,9 +217,9 @@ namespace IEC850_211_Utility
                             else
                             {
                                 dataGridView1.Rows[row].Cells["Modbus"].Value = MAI;
-                                if (gata != null && gata.StartAddress != "X")
+                                if (saved != null && saved.StartAddress != "X")
                                 {
-                                    AISA = Convert.ToInt32(gata.StartAddress);
+                                    AISA = Convert.ToInt32(saved.StartAddress);
                                 }
                                 dataGridView1.Rows[row].Cells["StartAddress"].Value = AISA;
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 4;
@@ -283,27 +283,27 @@ namespace IEC850_211_Utility
         private void BTN_Done_Click(object sender, EventArgs e)
         {
             List<GridRowData> row_datas = new List<GridRowData>();
-            foreach (DataGridViewRow rows in dataGridView1.Rows)
+            foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                if (!rows.IsNewRow)
+                if (!row.IsNewRow)
                 {
                     // The first piece of the "ip:port" text is the IP address used for matching
                     // and output.
-                    string[] parts = rows.Cells["IP"].Value?.ToString().Split(':');
+                    string[] parts = row.Cells["IP"].Value?.ToString().Split(':');
                     // Each row needs a ServerSetting entry with the same IP and Object, because
                     // its Index is read here.
-                    GridRowData gata = ServerSetting.FirstOrDefault(x => x.IP == parts[0] && x.Object == rows.Cells["Object"].Value?.ToString());
+                    GridRowData saved = ServerSetting.FirstOrDefault(x => x.IP == parts[0] && x.Object == row.Cells["Object"].Value?.ToString());
 
                     row_datas.Add(new GridRowData
                     {
                         IP = parts[0],
-                        Object = rows.Cells["Object"].Value?.ToString(),
-                        FC = rows.Cells["FC"].Value?.ToString(),
-                        MFC = rows.Cells["Sort"].Value?.ToString(),
-                        Unit = rows.Cells["Unit"].Value?.ToString(),
-                        Format = rows.Cells["Format"].Value?.ToString(),
-                        StartAddress = rows.Cells["StartAddress"].Value?.ToString(),
-                        Index = new List<string>(gata.Index)
+                        Object = row.Cells["Object"].Value?.ToString(),
+                        FC = row.Cells["FC"].Value?.ToString(),
+                        MFC = row.Cells["Sort"].Value?.ToString(),
+                        Unit = row.Cells["Unit"].Value?.ToString(),
+                        Format = row.Cells["Format"].Value?.ToString(),
+                        StartAddress = row.Cells["StartAddress"].Value?.ToString(),
+                        Index = new List<string>(saved.Index)
                     });
                 }
             }
