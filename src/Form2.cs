@@ -88,8 +88,8 @@ namespace IEC850_211_Utility
                         CellInfo cm = page.GetCellInfo("dataGridView2", dgvr.Index, "Format");
                         // A saved mapping is matched on IP address and Object only; the port plays
                         // no part.
-                        GridRowData saved = ServerSetting.FirstOrDefault(x => x.IP == page.GetTextBoxText("TB_IPAddress") && x.Object == co.Value.ToString());
-                        dataGridView1.Rows[row].Cells[0].Value = IPPort;
+                        GridRowData saved = ServerSetting.FirstOrDefault(x => x.IP == page.GetTextBoxText("TB_IPAddress") && x.Object == co.Value);
+                        dataGridView1.Rows[row].Cells["IP"].Value = IPPort;
                         dataGridView1.Rows[row].Cells["Object"].Value = co.Value;
                         if (cu.Value == "bit")
                         {
@@ -114,7 +114,7 @@ namespace IEC850_211_Utility
                                 dataGridView1.Rows[row].Cells["Sort"].Value = 1;
                                 DOAddress.Add(DOSA);
                                 DOSA += 1;
-                                dataGridView1.Rows[row].DefaultCellStyle.BackColor = Color.LavenderBlush; ;
+                                dataGridView1.Rows[row].DefaultCellStyle.BackColor = Color.LavenderBlush;
                             }
                             else
                             {
@@ -324,8 +324,7 @@ namespace IEC850_211_Utility
                 // whenever focus leaves the cell, even if nothing was changed.
                 string newValue = e.FormattedValue.ToString().Trim();
 
-                int temp;
-                if (!int.TryParse(newValue, out temp))
+                if (!int.TryParse(newValue, out _))
                 {
                     MessageBox.Show("StartAddress must be an integer.");
                     e.Cancel = true;
