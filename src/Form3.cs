@@ -134,7 +134,7 @@ namespace IEC850_211_Utility
                     DstAddress = Goose.GetTextBoxText("TB_MAC1") + "-" + Goose.GetTextBoxText("TB_MAC2") + "-" + Goose.GetTextBoxText("TB_MAC3") + "-" + Goose.GetTextBoxText("TB_MAC4") + "-" + Goose.GetTextBoxText("TB_MAC5") + "-" + Goose.GetTextBoxText("TB_MAC6"),
                     TTL = Goose.GetTextBoxText("TB_TTL"),
                     ConfRev = Goose.GetTextBoxText("TB_ConfRev"),
-                    Datset = Goose.GetTextBoxText("TB_DataSet"),
+                    DataSet = Goose.GetTextBoxText("TB_DataSet"),
                     MFC = new List<string>(MFC_Array),
                     Address = new List<string>(Add_Array),
                 });

@@ -50,7 +50,7 @@ namespace IEC850_211_Utility
                 TB_Priority.Text = pub.VlanPriority;
                 TB_TTL.Text = pub.TTL;
                 TB_ConfRev.Text = pub.ConfRev;
-                TB_DataSet.Text = pub.Datset;
+                TB_DataSet.Text = pub.DataSet;
                 // DstAddress is the six MAC boxes joined with "-".
                 string[] mac = pub.DstAddress.Split('-');
                 TextBox[] macBoxes = { TB_MAC1, TB_MAC2, TB_MAC3, TB_MAC4, TB_MAC5, TB_MAC6 };

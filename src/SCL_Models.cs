@@ -110,7 +110,7 @@ namespace IEC850_211_Utility
         // 控制块中的confRev
         public string ConfRev { get; set; }
         // 控制块中的dataSet
-        public string Datset { get; set; }
+        public string DataSet { get; set; }
         // fcda的功能约束列表
         public List<string> MFC { get; set; }
         // 每个数据集对象在SCD中对应的绝对地址

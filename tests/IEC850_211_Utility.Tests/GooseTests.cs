@@ -29,7 +29,7 @@ namespace IEC850_211_Utility.Tests
 
         static string[] Described(List<GOOSEPub> publishers)
         {
-            return publishers.Select(p => string.Join(" ", p.GOCBRef, p.AppID, p.VlanID, p.VlanPriority, p.DstAddress, p.TTL, p.ConfRev, p.Datset,
+            return publishers.Select(p => string.Join(" ", p.GOCBRef, p.AppID, p.VlanID, p.VlanPriority, p.DstAddress, p.TTL, p.ConfRev, p.DataSet,
                 string.Join(",", p.MFC), string.Join(",", p.Address))).ToArray();
         }
 
