@@ -43,7 +43,6 @@ namespace IEC850_211_Utility
             }
         }
 
-        NetworkStream stream;
         /// <summary>
         /// The device is always reached on this fixed TCP port. Only the host address comes from
         /// the form.
